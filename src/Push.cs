@@ -1,0 +1,116 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+internal class
+Push {
+	private AndroidJavaClass mJava;
+
+	internal void
+		Init() {	}
+	public void
+		GetGamePromotionData(bool isOnlyOne,int positioin,System.Action<System.Collections.Generic.List<GameShowData>> _onGotDatas) {
+	}
+	private List<GameShowData>
+		Parse(string data) {
+		// An empty string yields null, not an empty list; callers must handle both.
+		if ("" == data) {
+			return null;
+		}
+
+		// Only a top-level JSON array is accepted; any other shape returns null.
+		List<System.Object> objs = QUARORIO_Untity.Json.Deserialize(data) as List<System.Object>;
+		if (objs == null) {
+			return null;
+		}
+
+		List<GameShowData> datas = new List<GameShowData>();
+		for (int i = 0; i < objs.Count; i++) {
+			// Entries that are not objects, or that GameShowData.Parse rejects with null, are
+			// skipped.
+			Dictionary<string, System.Object> map = objs[i] as Dictionary<string, System.Object>;
+			if (map != null) {
+				GameShowData obj = GameShowData.Parse(map);
+				if (obj != null)
+					datas.Add(obj);
+			}
+		}
+		return datas;
+	}
+	public void
+		SendGamePromotionLog(int position,int adId) {
+	}
+	public void
+		CallPushEvent(GameShowData data, int position) {
+	}
+	public void
+		SetIsVIP(bool isVIP) {
+	}
+	internal void
+		SetQUARORIOWallTipsFormatAndBaisicMoneyNum(string tipsFormat, int basicMoney) {
+	}
+	internal void
+		ShowAdAndVideo(int position, System.Action<bool, PushType, AdPlayResultCode, int> _callback) {
+		// Editor runs report success at once: a positive position reports a video, zero or
+		// negative an ad, with time 0.
+		if (Application.isEditor) {
+			if (_callback != null) {
+				_callback(true, position>0?PushType.VIDEO:PushType.AD, AdPlayResultCode.成功, 0);
+			}
+			return;
+		}
+		if (mJava != null) {
+			// Ticks makes the object name unique per call, so overlapping requests each get their
+			// own callback object.
+			var name = "AdCallback_" + System.DateTime.Now.Ticks;
+			GameObject resultCB = new GameObject(name);
+			var resultCBComp= resultCB.AddComponent<U3DAdResultCallback>();
+			resultCBComp.OnResultEvt= (result, type, reason,time) => {
+				if (_callback != null)
+					_callback(result, type, reason, (int)time);
+				// Only the component is destroyed; its GameObject stays in the scene after the
+				// result arrives.
+				Object.DestroyObject(resultCBComp);
+			};
+		}
+	}
+
+	public void
+		ShowBanner(int position, System.Action<bool> _callback) {
+		if (!Application.isEditor && mJava != null) {
+			var name = "BannerCallback_" + System.DateTime.Now.Ticks;
+			GameObject resultCB = new GameObject(name);
+			var resultCBComp = resultCB.AddComponent<U3DAdResultCallback>();
+			// Only the success flag reaches the caller; the callback object is never destroyed
+			// here.
+			resultCBComp.OnResultEvt = (result, type, reason, time) => {
+				if (_callback != null)
+					_callback(result);
+			};
+		}
+	}
+	public void
+		ShowBanner(int position, int width, int height, int xOffsetOfLeft, int yOffsetOfBottom, System.Action<bool> _callback) {
+		if (!Application.isEditor && mJava != null) {
+			var name = "BannerCallback_" + System.DateTime.Now.Ticks;
+			GameObject resultCB = new GameObject(name);
+			var resultCBComp = resultCB.AddComponent<U3DAdResultCallback>();
+			resultCBComp.OnResultEvt = (result, type, reason, time) => {
+				if (_callback != null)
+					_callback(result);
+			};
+		}
+	}
+	public void
+		HideBanner() {
+	}
+	public void
+		DestroyBanner() {
+	}
+	public void
+		ResumeBanner() {
+	}
+	public bool
+		HasBannerShow() {
+		return false;
+	}
+}

@@ -1,0 +1,247 @@
+using UnityEngine;
+
+internal class __LogSender
+{
+	AndroidJavaClass mJava;
+	internal void Init ()
+	{
+	}
+
+	public void SendPageLog (bool isPage, string from, string to, string mark)
+	{
+		InitLog (8);
+		SetPageType (isPage ? TYPE_HOME_PAGE : TYPE_OTHER_PAGE);
+		SetPageFrom (from);
+		SetPageTo (to);
+		SetPageRemark (mark);
+		SendLog (8);
+	}
+
+	public void SendStartGameLog ()
+	{
+		// A start event has no outcome yet, so RESULT_INIT (-100) marks it and ERROR (-1) fills
+		// the revive count, distance and score; time and coins are 0.
+		SendPlayLog (RESULT_INIT, ERROR, ERROR, ERROR, 0, 0);
+	}
+
+	public void SendGameOverLog (bool isWin, int revieveCount, float distance, float score, int gameTimeSeconds, int coinCollection)
+	{
+		SendPlayLog (isWin ? RESULT_WIN : RESULT_LOSE, revieveCount, distance, score, gameTimeSeconds, coinCollection);
+	}
+	
+	/// <summary>
+	/// Play events always use log type 1; InitLog and SendLog must bracket the setters with the
+	/// same type, or fields from one event could end up in another.
+	/// </summary>
+	private void SendPlayLog (int code, int revieveCount, float distance, float score, int gameTimeSeconds, int coinCollection)
+	{
+		InitLog (1);
+		// Score and distance are truncated toward zero, so 12.9 is sent as 12.
+		SetDeathScore ((int)score);
+		SetDeathDistance ((int)distance);
+		SetDeathRoadName (JALDELIX.mInf.GetGameLevel(false));
+		SetDeathRevieveCount (revieveCount);
+		SetDeathCoinCollection (coinCollection);
+		SetDeathGameTime (gameTimeSeconds);
+		SetDeathResult (code);
+		SendLog (1);
+	}
+
+	public void SendConsumeLog (bool isBuyItem, int costCount, int coinOrDiamondId, int itemIdFor, int consumePath)
+	{
+		InitLog (2);
+		// The id has the form "<buy type>_<item>", so buying item 7 gives "1_7" and a revive for
+		// item 7 gives "4_7".
+		SetConsumeHeroId ((isBuyItem ? strTYPE_BUY_ITEM : strTYPE_BUY_REVIEVE) + "_" + itemIdFor);
+		SetConsumeCardNum (coinOrDiamondId);
+		SetConsumeItemId (itemIdFor);
+		SetConsumeDistance (JALDELIX.mInf.GetGameLevel(false));
+		SetConsumeDiamondNum (costCount);
+		SetConsumePath (consumePath);
+		// GetGameLevel(true) fills the max-level field and GetGameLevel(false) the current-level
+		// field.
+		SetConsumeMaxLevel (JALDELIX.mInf.GetGameLevel(true));
+		SendLog (2);
+	}
+
+	public void SendPaymentLog (bool isBuyItem, int chargeId, int itemIdFor, int consumePath)
+	{
+        // Any exception thrown while the event is being built or sent is logged and swallowed, so
+        // a payment is never interrupted by analytics.
+        try
+        {
+            PayItem config = U3DPayConfig.GetPayItem(chargeId);
+            // A missing pay config still sends the event, with the money set to 0.
+            float money = config != null ? config.gpPrice : 0;
+            if (config == null)
+                Debug.Log("config is null");
+            else
+                Debug.Log("config : " + config.gpPrice);
+
+            InitLog(3);
+            SetChargeId(chargeId);
+            SetChargeHeroId((isBuyItem ? strTYPE_BUY_ITEM : strTYPE_BUY_REVIEVE) + "_" + itemIdFor);
+            SetChargeMoney(money);
+            SetChargeLevel(JALDELIX.mInf.GetGameLevel(false));
+            SetChargePath(consumePath);
+            SetChargeMaxLevel(JALDELIX.mInf.GetGameLevel(true));
+            SendLog(3);
+        }
+        catch (System.Exception e)
+        {
+            Debug.LogError("sendPaymentLog Exception ====" + e.Message);
+        }
+	}
+
+	#region Wrapper api
+
+	const int ERROR = -1;
+
+	const int TYPE_HOME_PAGE = 1;
+	const int TYPE_OTHER_PAGE = 2;
+
+	const int RESULT_INIT = -100;
+	const int RESULT_WIN = 1;
+	const int RESULT_LOSE = 0;
+
+	/// <summary>
+	/// These numbers are concatenated into the buy-type prefix of the hero id, despite the str
+	/// prefix on their names.
+	/// </summary>
+	const int strTYPE_BUY_ITEM = 1;
+	const int strTYPE_BUY_REVIEVE = 4;
+
+	internal void InitLog (int logType)
+	{
+	}
+
+	internal void SendLog (int logType)
+	{
+	}
+
+	internal void SendPageLog (int logType, string data, string callback)
+	{
+	}
+
+	internal void SetDeathScore (int score)
+	{
+	}
+
+	internal void SetDeathDistance (int distance)
+	{
+	}
+
+	internal void SetDeathRoadName (int deadRoadName)
+	{
+	}
+
+	internal void SetDeathRevieveCount (int revieveCount)
+	{
+	}
+
+	internal void SetDeathItemCosts (string itemCosts)
+	{
+	}
+
+	internal void SetDeathDiamondNum (int diamondNum)
+	{
+	}
+
+	internal void SetDeathResult (int result)
+	{
+	}
+
+	internal void SetDeathItems (string items)
+	{
+	}
+
+	internal void SetDeathGameStar (int gameStar)
+	{
+	}
+
+	internal void SetDeathCoinCollection (int coinCollection)
+	{
+	}
+
+	internal void SetDeathGameTime (int gameTime)
+	{
+	}
+
+	internal void SetDeathPath (int path)
+	{
+	}
+
+	internal void SetDeathHeroId (string heroId)
+	{
+	}
+
+	internal void SetConsumeItemId (int itemId)
+	{
+	}
+
+	internal void SetConsumeDistance (int distance)
+	{
+	}
+
+	internal void SetConsumeMaxLevel (int maxLevel)
+	{
+	}
+
+	internal void SetConsumeCardNum (int cardNum)
+	{
+	}
+
+	internal void SetConsumeDiamondNum (int diamondNum)
+	{
+	}
+
+	internal void SetConsumePath (int path)
+	{
+	}
+
+	internal void SetConsumeHeroId (string heroId)
+	{
+	}
+
+	internal void SetChargeMoney (float money)
+	{
+	}
+
+	internal void SetChargeMaxLevel (int maxLevel)
+	{
+	}
+
+	internal void SetChargeId (int chargeId)
+	{
+	}
+
+	internal void SetChargeLevel (int level)
+	{
+	}
+
+	internal void SetChargePath (int path)
+	{
+	}
+
+	internal void SetChargeHeroId (string heroId)
+	{
+	}
+
+	internal void SetPageType (int type)
+	{
+	}
+
+	internal void SetPageFrom (string from)
+	{
+	}
+
+	internal void SetPageTo (string To)
+	{
+	}
+
+	internal void SetPageRemark (string remark)
+	{
+	}
+
+	#endregion Wrapper api
+}
