@@ -54,7 +54,7 @@ Push {
 		// negative an ad, with time 0.
 		if (Application.isEditor) {
 			if (_callback != null) {
-				_callback(true, position>0?PushType.VIDEO:PushType.AD, AdPlayResultCode.成功, 0);
+				_callback(true, position>0?PushType.Video:PushType.AD, AdPlayResultCode.成功, 0);
 			}
 			return;
 		}

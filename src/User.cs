@@ -11,7 +11,7 @@ public class User
     /// <summary>
     /// Stored but never invoked here; no callbacks fire from these stubs.
     /// </summary>
-    internal SDKCallbackInf callback;
+    internal SDKCallback callback;
 
     internal void Init()
     {

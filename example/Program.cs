@@ -1,0 +1,33 @@
+// The host's part: a game that starts the SDK, with this program playing the SDK's Java side.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+AndroidJavaClass.Java = (className, method, args) =>
+{
+	switch (method)
+	{
+	}
+	return null;
+};
+
+var payConfig = new GameObject("PayConfig").AddComponent<U3DPayConfig>();
+payConfig.GPPayItems = new List<PayItem> { new PayItem { chargeId = 101, gpName = "coins_small", gpPrice = 0.99f } };
+payConfig.gameObject.SendMessage("Awake");
+
+JALDELIX.Init(new Game());
+
+var item = U3DPayConfig.GetPayItem(101);
+Console.WriteLine("pay item 101: " + item.gpName + " at " + item.gpPrice);
+
+class Game : SDKCallback
+{
+	public void OnMailCountChanged(int count) => Console.WriteLine("game: mail count " + count);
+	public void OnGotServerData(string data, List<GRewardItem> items) => Console.WriteLine("game: server data " + data + ", " + items.Count + " rewards");
+	public string GetUserData() => "{\"coins\":250}";
+	public void JumpPage(string data) => Console.WriteLine("game: jump to page " + data);
+	public int GetMaxScore() => 1200;
+	public int GetGameLevel(bool isMax) => isMax ? 9 : 4;
+	public void ShowTips(string tip) => Console.WriteLine("game: tip " + tip);
+	public void UseUIMode(int modeId) => Console.WriteLine("game: UI mode " + modeId);
+}
