@@ -20,6 +20,12 @@ JALDELIX.Init(new Game());
 var item = U3DPayConfig.GetPayItem(101);
 Console.WriteLine("pay item 101: " + item.gpName + " at " + item.gpPrice);
 
+JALDELIX.logSender.SendPageLog(true, "home", "shop", "banner");
+JALDELIX.logSender.SendStartGameLog();
+JALDELIX.logSender.SendGameOverLog(true, 2, 12.9f, 345.6f, 60, 17);
+JALDELIX.logSender.SendConsumeLog(true, 30, 2, 7, 4);
+JALDELIX.logSender.SendPaymentLog(true, 101, 7, 3);
+
 class Game : SDKCallback
 {
 	public void OnMailCountChanged(int count) => Console.WriteLine("game: mail count " + count);

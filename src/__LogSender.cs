@@ -5,6 +5,7 @@ internal class __LogSender
 	AndroidJavaClass mJava;
 	internal void Init ()
 	{
+		mJava = new AndroidJavaClass ("com.game.sdk.LogSender");
 	}
 
 	public void SendPageLog (bool isPage, string from, string to, string mark)
@@ -113,134 +114,167 @@ internal class __LogSender
 
 	internal void InitLog (int logType)
 	{
+		mJava.CallStatic ("initLog", logType);
 	}
 
 	internal void SendLog (int logType)
 	{
+		mJava.CallStatic ("sendLog", logType);
 	}
 
 	internal void SendPageLog (int logType, string data, string callback)
 	{
+		mJava.CallStatic ("sendPageLog", logType, data, callback);
 	}
 
 	internal void SetDeathScore (int score)
 	{
+		mJava.CallStatic ("setDeathScore", score);
 	}
 
 	internal void SetDeathDistance (int distance)
 	{
+		mJava.CallStatic ("setDeathDistance", distance);
 	}
 
 	internal void SetDeathRoadName (int deadRoadName)
 	{
+		mJava.CallStatic ("setDeathRoadName", deadRoadName);
 	}
 
 	internal void SetDeathRevieveCount (int revieveCount)
 	{
+		mJava.CallStatic ("setDeathRevieveCount", revieveCount);
 	}
 
 	internal void SetDeathItemCosts (string itemCosts)
 	{
+		mJava.CallStatic ("setDeathItemCosts", itemCosts);
 	}
 
 	internal void SetDeathDiamondNum (int diamondNum)
 	{
+		mJava.CallStatic ("setDeathDiamondNum", diamondNum);
 	}
 
 	internal void SetDeathResult (int result)
 	{
+		mJava.CallStatic ("setDeathResult", result);
 	}
 
 	internal void SetDeathItems (string items)
 	{
+		mJava.CallStatic ("setDeathItems", items);
 	}
 
 	internal void SetDeathGameStar (int gameStar)
 	{
+		mJava.CallStatic ("setDeathGameStar", gameStar);
 	}
 
 	internal void SetDeathCoinCollection (int coinCollection)
 	{
+		mJava.CallStatic ("setDeathCoinCollection", coinCollection);
 	}
 
 	internal void SetDeathGameTime (int gameTime)
 	{
+		mJava.CallStatic ("setDeathGameTime", gameTime);
 	}
 
 	internal void SetDeathPath (int path)
 	{
+		mJava.CallStatic ("setDeathPath", path);
 	}
 
 	internal void SetDeathHeroId (string heroId)
 	{
+		mJava.CallStatic ("setDeathHeroId", heroId);
 	}
 
 	internal void SetConsumeItemId (int itemId)
 	{
+		mJava.CallStatic ("setConsumeItemId", itemId);
 	}
 
 	internal void SetConsumeDistance (int distance)
 	{
+		mJava.CallStatic ("setConsumeDistance", distance);
 	}
 
 	internal void SetConsumeMaxLevel (int maxLevel)
 	{
+		mJava.CallStatic ("setConsumeMaxLevel", maxLevel);
 	}
 
 	internal void SetConsumeCardNum (int cardNum)
 	{
+		mJava.CallStatic ("setConsumeCardNum", cardNum);
 	}
 
 	internal void SetConsumeDiamondNum (int diamondNum)
 	{
+		mJava.CallStatic ("setConsumeDiamondNum", diamondNum);
 	}
 
 	internal void SetConsumePath (int path)
 	{
+		mJava.CallStatic ("setConsumePath", path);
 	}
 
 	internal void SetConsumeHeroId (string heroId)
 	{
+		mJava.CallStatic ("setConsumeHeroId", heroId);
 	}
 
 	internal void SetChargeMoney (float money)
 	{
+		mJava.CallStatic ("setChargeMoney", money);
 	}
 
 	internal void SetChargeMaxLevel (int maxLevel)
 	{
+		mJava.CallStatic ("setChargeMaxLevel", maxLevel);
 	}
 
 	internal void SetChargeId (int chargeId)
 	{
+		mJava.CallStatic ("setChargeId", chargeId);
 	}
 
 	internal void SetChargeLevel (int level)
 	{
+		mJava.CallStatic ("setChargeLevel", level);
 	}
 
 	internal void SetChargePath (int path)
 	{
+		mJava.CallStatic ("setChargePath", path);
 	}
 
 	internal void SetChargeHeroId (string heroId)
 	{
+		mJava.CallStatic ("setChargeHeroId", heroId);
 	}
 
 	internal void SetPageType (int type)
 	{
+		mJava.CallStatic ("setPageType", type);
 	}
 
 	internal void SetPageFrom (string from)
 	{
+		mJava.CallStatic ("setPageFrom", from);
 	}
 
 	internal void SetPageTo (string To)
 	{
+		mJava.CallStatic ("setPageTo", To);
 	}
 
 	internal void SetPageRemark (string remark)
 	{
+		mJava.CallStatic ("setPageRemark", remark);
 	}
 
 	#endregion Wrapper api
