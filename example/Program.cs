@@ -7,6 +7,15 @@ AndroidJavaClass.Java = (className, method, args) =>
 {
 	switch (method)
 	{
+		case "getGamePromotionData":
+			return "[{\"adId\":7,\"name\":\"Road Run\",\"icon\":\"road.png\"},{\"adId\":8,\"name\":\"Sky Jump\",\"icon\":\"sky.png\"}]";
+		case "hasBannerShow":
+			return false;
+		case "showAdAndVideo":
+		case "showBanner":
+			// no ad network here: 无数据
+			GameObject.Find((string)args[^1]).SendMessage("OnResult", "0," + (method == "showAdAndVideo" ? 1 : 0) + ",5,0");
+			break;
 	}
 	return null;
 };
@@ -25,6 +34,17 @@ JALDELIX.logSender.SendStartGameLog();
 JALDELIX.logSender.SendGameOverLog(true, 2, 12.9f, 345.6f, 60, 17);
 JALDELIX.logSender.SendConsumeLog(true, 30, 2, 7, 4);
 JALDELIX.logSender.SendPaymentLog(true, 101, 7, 3);
+
+JALDELIX.push.GetGamePromotionData(false, 1, datas =>
+{
+	datas.ForEach(data => Console.WriteLine("promotion: " + data.adId + " " + data.name + " " + data.icon));
+	JALDELIX.push.CallPushEvent(datas[0], 1);
+	JALDELIX.push.SendGamePromotionLog(1, datas[0].adId);
+});
+JALDELIX.push.SetIsVIP(false);
+JALDELIX.push.ShowAdAndVideo(1, (result, type, reason, time) => Console.WriteLine("ad: " + result + " " + type + " " + reason + " " + time));
+JALDELIX.push.ShowBanner(0, result => Console.WriteLine("banner: " + result));
+Console.WriteLine("banner showing: " + JALDELIX.push.HasBannerShow());
 
 class Game : SDKCallback
 {

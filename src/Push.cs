@@ -6,9 +6,14 @@ Push {
 	private AndroidJavaClass mJava;
 
 	internal void
-		Init() {	}
+		Init() {
+		mJava = new AndroidJavaClass("com.game.sdk.Push");
+	}
 	public void
 		GetGamePromotionData(bool isOnlyOne,int positioin,System.Action<System.Collections.Generic.List<GameShowData>> _onGotDatas) {
+		List<GameShowData> datas = Parse(mJava.CallStatic<string>("getGamePromotionData", isOnlyOne, positioin));
+		if (_onGotDatas != null)
+			_onGotDatas(datas);
 	}
 	private List<GameShowData>
 		Parse(string data) {
@@ -38,15 +43,19 @@ Push {
 	}
 	public void
 		SendGamePromotionLog(int position,int adId) {
+		mJava.CallStatic("sendGamePromotionLog", position, adId);
 	}
 	public void
 		CallPushEvent(GameShowData data, int position) {
+		mJava.CallStatic("callPushEvent", data.adId, position);
 	}
 	public void
 		SetIsVIP(bool isVIP) {
+		mJava.CallStatic("setIsVIP", isVIP);
 	}
 	internal void
 		SetQUARORIOWallTipsFormatAndBaisicMoneyNum(string tipsFormat, int basicMoney) {
+		mJava.CallStatic("setQUARORIOWallTipsFormatAndBaisicMoneyNum", tipsFormat, basicMoney);
 	}
 	internal void
 		ShowAdAndVideo(int position, System.Action<bool, PushType, AdPlayResultCode, int> _callback) {
@@ -71,6 +80,7 @@ Push {
 				// result arrives.
 				Object.DestroyObject(resultCBComp);
 			};
+			mJava.CallStatic("showAdAndVideo", position, name);
 		}
 	}
 
@@ -86,6 +96,7 @@ Push {
 				if (_callback != null)
 					_callback(result);
 			};
+			mJava.CallStatic("showBanner", position, name);
 		}
 	}
 	public void
@@ -98,19 +109,23 @@ Push {
 				if (_callback != null)
 					_callback(result);
 			};
+			mJava.CallStatic("showBanner", position, width, height, xOffsetOfLeft, yOffsetOfBottom, name);
 		}
 	}
 	public void
 		HideBanner() {
+		mJava.CallStatic("hideBanner");
 	}
 	public void
 		DestroyBanner() {
+		mJava.CallStatic("destroyBanner");
 	}
 	public void
 		ResumeBanner() {
+		mJava.CallStatic("resumeBanner");
 	}
 	public bool
 		HasBannerShow() {
-		return false;
+		return mJava.CallStatic<bool>("hasBannerShow");
 	}
 }
