@@ -11,9 +11,18 @@ AndroidJavaClass.Java = (className, method, args) =>
 			return "[{\"adId\":7,\"name\":\"Road Run\",\"icon\":\"road.png\"},{\"adId\":8,\"name\":\"Sky Jump\",\"icon\":\"sky.png\"}]";
 		case "hasBannerShow":
 			return false;
+		case "getNickName":
+			return "Player One";
+		case "getChannelId":
+			return "1001";
+		case "getUid":
+			return "u-42";
+		case "getNeverReadMailNum":
+			return 3;
 		case "showAdAndVideo":
 		case "showBanner":
-			// no ad network here: 无数据
+		case "shareFackbook":
+			// no ad network or share here: 无数据
 			GameObject.Find((string)args[^1]).SendMessage("OnResult", "0," + (method == "showAdAndVideo" ? 1 : 0) + ",5,0");
 			break;
 	}
@@ -45,6 +54,11 @@ JALDELIX.push.SetIsVIP(false);
 JALDELIX.push.ShowAdAndVideo(1, (result, type, reason, time) => Console.WriteLine("ad: " + result + " " + type + " " + reason + " " + time));
 JALDELIX.push.ShowBanner(0, result => Console.WriteLine("banner: " + result));
 Console.WriteLine("banner showing: " + JALDELIX.push.HasBannerShow());
+
+var user = JALDELIX.user;
+Console.WriteLine("account: " + user.getNickName() + ", channel " + user.getChannelId() + ", uid " + user.getUid() + ", " + user.getNeverReadMailNum() + " unread mails");
+user.showMailDialog();
+user.shareFackbook(result => Console.WriteLine("share: " + result), "screenshot.png");
 
 class Game : SDKCallback
 {

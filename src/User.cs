@@ -2,105 +2,132 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// Placeholder account layer: getters return fixed empty values and actions do nothing.
+/// Account layer: values, pages and shares come from the Java side.
 /// </summary>
 public class User
 {
     AndroidJavaClass mJava;
 
     /// <summary>
-    /// Stored but never invoked here; no callbacks fire from these stubs.
+    /// The game's callback; SynaData reads it before each page that User opens.
     /// </summary>
     internal SDKCallback callback;
 
     internal void Init()
     {
+        mJava = new AndroidJavaClass("com.game.sdk.User");
     }
 
 
     public string getNickName()
     {
-        return "";
+        return mJava.CallStatic<string>("getNickName");
     }
 
     public string getChannelId()
     {
-        // Fixed channel id regardless of platform or player.
-        return "9999999";
+        return mJava.CallStatic<string>("getChannelId");
     }
 
     public string getUid()
     {
-        return "";
+        return mJava.CallStatic<string>("getUid");
     }
 
     public void getCDKey(string cdkey)
     {
+        mJava.CallStatic("getCDKey", cdkey);
     }
 
     public void getAdPage()
     {
+        SynaData();
+        mJava.CallStatic("getAdPage");
     }
 
     public void showMailDialog()
     {
+        SynaData();
+        mJava.CallStatic("showMailDialog");
         return;
     }
 
     public int getNeverReadMailNum()
     {
-        // Always zero, so mail badges never show a count.
-        return 0;
+        return mJava.CallStatic<int>("getNeverReadMailNum");
     }
 
 
     private void SynaData()
     {
+        mJava.CallStatic("synaData", callback.GetUserData(), callback.GetMaxScore(), callback.GetGameLevel(true));
     }
 
     public string getHelp()
     {
-        return "";
+        return mJava.CallStatic<string>("getHelp");
     }
 
     public string getAbout() 
     {
-        return "";
+        return mJava.CallStatic<string>("getAbout");
     }
 
     internal void getFBFriends()
     {
+        mJava.CallStatic("getFBFriends");
     }
 
     internal void sendMessageToFB(string imagePath)
     {
+        mJava.CallStatic("sendMessageToFB", imagePath);
     }
 
     /// <summary>
-    /// The result action is never called, so a caller waiting on it gets no answer.
+    /// Only the success flag of the Java side's answer reaches result.
     /// </summary>
     internal void shareFackbook(Action<bool> result, string imagePath)
     {
+        Share("shareFackbook", result, imagePath);
     }
 
     internal void shareFackbookSlient(Action<bool> result, string imagePath)
     {
+        Share("shareFackbookSlient", result, imagePath);
     }
 
     internal void shareTwitter(Action<bool> result, string imagePath)
     {
+        Share("shareTwitter", result, imagePath);
+    }
+
+    // waits for the result on its own callback object, as Push does for an ad
+    private void Share(string method, Action<bool> result, string imagePath)
+    {
+        var name = "ShareCallback_" + DateTime.Now.Ticks;
+        var resultCBComp = new GameObject(name).AddComponent<U3DAdResultCallback>();
+        resultCBComp.OnResultEvt = (success, type, reason, time) => {
+            if (result != null)
+                result(success);
+            UnityEngine.Object.DestroyObject(resultCBComp);
+        };
+        mJava.CallStatic(method, imagePath, name);
     }
 
     internal void showActivityDialog()
     {
+        SynaData();
+        mJava.CallStatic("showActivityDialog");
     }
 
     internal void jumpToGP() 
     {
+        mJava.CallStatic("jumpToGP");
     }
 
     public void exitGame()
     {
+        mJava.CallStatic("exitGame");
     }
 }
 
