@@ -60,10 +60,18 @@ Console.WriteLine("account: " + user.getNickName() + ", channel " + user.getChan
 user.showMailDialog();
 user.shareFackbook(result => Console.WriteLine("share: " + result), "screenshot.png");
 
+// the Java side's messages for the game
+var sdk = GameObject.Find("JALDELIX");
+sdk.SendMessage("OnMailCountChanged", "2");
+sdk.SendMessage("OnGotServerData", "{\"rewards\":[{\"rewardType\":0,\"rewardId\":5,\"rewardCnt\":100}]}");
+sdk.SendMessage("JumpPage", "shop");
+sdk.SendMessage("ShowTips", "daily bonus");
+sdk.SendMessage("UseUIMode", "1");
+
 class Game : SDKCallback
 {
 	public void OnMailCountChanged(int count) => Console.WriteLine("game: mail count " + count);
-	public void OnGotServerData(string data, List<GRewardItem> items) => Console.WriteLine("game: server data " + data + ", " + items.Count + " rewards");
+	public void OnGotServerData(string data, List<GRewardItem> items) => Console.WriteLine("game: server data " + data + ", rewards: " + string.Join("; ", items.ConvertAll(i => i.rewardType + " " + i.rewardId + " x" + i.rewardCnt)));
 	public string GetUserData() => "{\"coins\":250}";
 	public void JumpPage(string data) => Console.WriteLine("game: jump to page " + data);
 	public int GetMaxScore() => 1200;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -21,5 +22,40 @@ public class JALDELIX : MonoBehaviour
 		GameObject obj = new GameObject("JALDELIX");
 		obj.AddComponent<JALDELIX>();
 		DontDestroyOnLoad(obj);
+	}
+
+	// Java层的消息, 转给游戏
+	void OnMailCountChanged(string count) { mInf.OnMailCountChanged(int.Parse(count)); }
+	void JumpPage(string data) { mInf.JumpPage(data); }
+	void ShowTips(string tip) { mInf.ShowTips(tip); }
+	void UseUIMode(string modeId) { mInf.UseUIMode(int.Parse(modeId)); }
+
+	void OnGotServerData(string data)
+	{
+		List<GRewardItem> items = new List<GRewardItem>();
+		var map = QUARORIO_Untity.Json.Deserialize(data) as Dictionary<string, object>;
+		object rewards;
+		if (map != null && map.TryGetValue("rewards", out rewards) && rewards is List<object>) {
+			foreach (var reward in (List<object>)rewards) {
+				var fields = reward as Dictionary<string, object>;
+				if (fields == null)
+					continue;
+				int type = Number(fields, "rewardType");
+				items.Add(new GRewardItem {
+					rewardType = System.Enum.IsDefined(typeof(GRewardType), type) ? (GRewardType)type : GRewardType.类型未知,
+					rewardId = Number(fields, "rewardId"),
+					rewardCnt = Number(fields, "rewardCnt"),
+					rewardLevel = Number(fields, "rewardLevel")
+				});
+			}
+		}
+		mInf.OnGotServerData(data, items);
+	}
+
+	// a missing field reads 0
+	static int Number(Dictionary<string, object> fields, string key)
+	{
+		object value;
+		return fields.TryGetValue(key, out value) && value is long ? (int)(long)value : 0;
 	}
 }
