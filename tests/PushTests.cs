@@ -29,6 +29,7 @@ public class PushTests : SdkTest
 	{
 		Assert.Null(Promotions(""));
 		Assert.Null(Promotions("{\"adId\":7}"));
+		Assert.Null(Promotions("not json"));
 	}
 
 	[Fact]
