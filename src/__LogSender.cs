@@ -10,12 +10,12 @@ internal class __LogSender
 
 	public void SendPageLog (bool isPage, string from, string to, string mark)
 	{
-		InitLog (8);
+		InitLog ((int)_LogType.页面跳转日志);
 		SetPageType (isPage ? TYPE_HOME_PAGE : TYPE_OTHER_PAGE);
 		SetPageFrom (from);
 		SetPageTo (to);
 		SetPageRemark (mark);
-		SendLog (8);
+		SendLog ((int)_LogType.页面跳转日志);
 	}
 
 	public void SendStartGameLog ()
@@ -31,12 +31,12 @@ internal class __LogSender
 	}
 	
 	/// <summary>
-	/// Play events always use log type 1; InitLog and SendLog must bracket the setters with the
-	/// same type, or fields from one event could end up in another.
+	/// Play events always use the log type 死亡日志; InitLog and SendLog must bracket the setters
+	/// with the same type, or fields from one event could end up in another.
 	/// </summary>
 	private void SendPlayLog (int code, int revieveCount, float distance, float score, int gameTimeSeconds, int coinCollection)
 	{
-		InitLog (1);
+		InitLog ((int)_LogType.死亡日志);
 		// Score and distance are truncated toward zero, so 12.9 is sent as 12.
 		SetDeathScore ((int)score);
 		SetDeathDistance ((int)distance);
@@ -45,12 +45,12 @@ internal class __LogSender
 		SetDeathCoinCollection (coinCollection);
 		SetDeathGameTime (gameTimeSeconds);
 		SetDeathResult (code);
-		SendLog (1);
+		SendLog ((int)_LogType.死亡日志);
 	}
 
 	public void SendConsumeLog (bool isBuyItem, int costCount, int coinOrDiamondId, int itemIdFor, int consumePath)
 	{
-		InitLog (2);
+		InitLog ((int)_LogType.消费日志);
 		// The id has the form "<buy type>_<item>", so buying item 7 gives "1_7" and a revive for
 		// item 7 gives "4_7".
 		SetConsumeHeroId ((isBuyItem ? strTYPE_BUY_ITEM : strTYPE_BUY_REVIEVE) + "_" + itemIdFor);
@@ -62,7 +62,7 @@ internal class __LogSender
 		// GetGameLevel(true) fills the max-level field and GetGameLevel(false) the current-level
 		// field.
 		SetConsumeMaxLevel (JALDELIX.mInf.GetGameLevel(true));
-		SendLog (2);
+		SendLog ((int)_LogType.消费日志);
 	}
 
 	public void SendPaymentLog (bool isBuyItem, int chargeId, int itemIdFor, int consumePath)
@@ -79,14 +79,14 @@ internal class __LogSender
             else
                 Debug.Log("config : " + config.gpPrice);
 
-            InitLog(3);
+            InitLog((int)_LogType.计费日志);
             SetChargeId(chargeId);
             SetChargeHeroId((isBuyItem ? strTYPE_BUY_ITEM : strTYPE_BUY_REVIEVE) + "_" + itemIdFor);
             SetChargeMoney(money);
             SetChargeLevel(JALDELIX.mInf.GetGameLevel(false));
             SetChargePath(consumePath);
             SetChargeMaxLevel(JALDELIX.mInf.GetGameLevel(true));
-            SendLog(3);
+            SendLog((int)_LogType.计费日志);
         }
         catch (System.Exception e)
         {
