@@ -53,7 +53,7 @@ internal class __LogSender
 		InitLog ((int)_LogType.消费日志);
 		// The id has the form "<buy type>_<item>", so buying item 7 gives "1_7" and a revive for
 		// item 7 gives "4_7".
-		SetConsumeHeroId ((isBuyItem ? strTYPE_BUY_ITEM : strTYPE_BUY_REVIEVE) + "_" + itemIdFor);
+		SetConsumeHeroId ((isBuyItem ? TYPE_BUY_ITEM : TYPE_BUY_REVIEVE) + "_" + itemIdFor);
 		SetConsumeCardNum (coinOrDiamondId);
 		SetConsumeItemId (itemIdFor);
 		SetConsumeDistance (JALDELIX.mInf.GetGameLevel(false));
@@ -81,7 +81,7 @@ internal class __LogSender
 
             InitLog((int)_LogType.计费日志);
             SetChargeId(chargeId);
-            SetChargeHeroId((isBuyItem ? strTYPE_BUY_ITEM : strTYPE_BUY_REVIEVE) + "_" + itemIdFor);
+            SetChargeHeroId((isBuyItem ? TYPE_BUY_ITEM : TYPE_BUY_REVIEVE) + "_" + itemIdFor);
             SetChargeMoney(money);
             SetChargeLevel(JALDELIX.mInf.GetGameLevel(false));
             SetChargePath(consumePath);
@@ -106,11 +106,10 @@ internal class __LogSender
 	const int RESULT_LOSE = 0;
 
 	/// <summary>
-	/// These numbers are concatenated into the buy-type prefix of the hero id, despite the str
-	/// prefix on their names.
+	/// These numbers are concatenated into the buy-type prefix of the hero id.
 	/// </summary>
-	const int strTYPE_BUY_ITEM = 1;
-	const int strTYPE_BUY_REVIEVE = 4;
+	const int TYPE_BUY_ITEM = 1;
+	const int TYPE_BUY_REVIEVE = 4;
 
 	internal void InitLog (int logType)
 	{
