@@ -10,7 +10,7 @@ Push {
 		mJava = new AndroidJavaClass("com.game.sdk.Push");
 	}
 	public void
-		GetGamePromotionData(bool isOnlyOne,int positioin,System.Action<System.Collections.Generic.List<GameShowData>> _onGotDatas) {
+		GetGamePromotionData(bool isOnlyOne,int positioin,System.Action<List<GameShowData>> _onGotDatas) {
 		List<GameShowData> datas = Parse(mJava.CallStatic<string>("getGamePromotionData", isOnlyOne, positioin));
 		if (_onGotDatas != null)
 			_onGotDatas(datas);

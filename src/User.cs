@@ -49,7 +49,6 @@ public class User
     {
         SynaData();
         mJava.CallStatic("showMailDialog");
-        return;
     }
 
     public int getNeverReadMailNum()
